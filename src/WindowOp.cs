@@ -43,10 +43,11 @@ namespace FenleRex
         {
             Type cType = c1.GetType();
             // Click handlers live in the non-public Events list, keyed by the static EventClick
-            // object on ToolStripItem, so only reflection reaches them.
+            // object on ToolStripItem (ClickEvent under Mono), so only reflection reaches them.
             PropertyInfo pInfo = cType.GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic);
             EventHandlerList eList = (EventHandlerList)pInfo.GetValue(c1, null);
-            FieldInfo fInfo = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
+            FieldInfo fInfo = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic)
+                ?? typeof(ToolStripItem).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic);
             Delegate cDelegate = eList[fInfo.GetValue(null)];
 
             if (cDelegate != null)
@@ -63,7 +64,7 @@ namespace FenleRex
                         BindingFlags.Instance | BindingFlags.NonPublic);
                     EventHandlerList eList2 = (EventHandlerList)pInfo2.GetValue(c2, null);
                     FieldInfo fInfo2 = typeof(ToolStripItem).GetField("EventClick",
-                        BindingFlags.Static | BindingFlags.NonPublic);
+                        BindingFlags.Static | BindingFlags.NonPublic) ?? fInfo;
                     // AddHandler appends, so copying twice onto the same target makes each handler
                     // run twice per click.
                     eList2.AddHandler(fInfo2.GetValue(null), cDeh);
@@ -244,12 +245,12 @@ namespace FenleRex
             for (int y0 = 0; y0 < r_height; y0++)
             {
                 inTransArea = true;
-                for (x0 = 0; x0 < r_width; x0++)
+                for (x0 = 0; x0 <= r_width; x0++)
                 {
-                    pColor = bitMap.GetPixel(x0, y0);
-                    // The last column closes any open run, so a run touching the right edge is
-                    // kept, but its last pixel is left out of the strip.
-                    if (pColor == transColor || x0 == r_width - 1)
+                    // One column past the right edge counts as transparent, so it closes a run
+                    // that touches the edge, last pixel included.
+                    pColor = (x0 < r_width) ? bitMap.GetPixel(x0, y0) : transColor;
+                    if (pColor == transColor)
                     {
                         if (!inTransArea)
                         {
