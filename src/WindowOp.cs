@@ -125,15 +125,20 @@ namespace FenleRex
 
         public static string GetNetCardMacAddress()
         {
-            ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection moc = mc.GetInstances();
             string str = "";
-            // If several adapters have IP enabled, the last one enumerated wins; if none do, the
-            // result is an empty string.
-            foreach (ManagementObject mo in moc)
+            using (ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+            using (ManagementObjectCollection moc = mc.GetInstances())
             {
-                if ((bool)mo["IPEnabled"] == true)
-                    str = mo["MacAddress"].ToString();
+                // If several adapters have IP enabled, the last one enumerated wins; if none do, the
+                // result is an empty string.
+                foreach (ManagementObject mo in moc)
+                {
+                    using (mo)
+                    {
+                        if ((bool)mo["IPEnabled"] == true)
+                            str = mo["MacAddress"].ToString();
+                    }
+                }
             }
             return str;
         }

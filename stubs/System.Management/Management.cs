@@ -2,6 +2,7 @@
 // assembly, not strong-named, so that Mono loads it from the program's folder instead of the GAC's
 // unimplemented one. Only the members WindowOp calls, answered from this machine: the network
 // adapters from /sys/class/net, the disk's VolumeSerialNumber from the root file system's id.
+// They hold nothing, so Dispose does nothing.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +10,7 @@ using System.Runtime.InteropServices;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string path;
 
@@ -32,9 +33,13 @@ namespace System.Management
             }
             return new ManagementObjectCollection(adapters);
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -47,9 +52,13 @@ namespace System.Management
         {
             return items.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         private readonly string path;
         internal readonly Dictionary<string, object> properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -78,6 +87,10 @@ namespace System.Management
             if (statvfs("/", buf) != 0)
                 throw new IOException("statvfs / failed");
             properties["VolumeSerialNumber"] = BitConverter.ToUInt64(buf, 64).ToString("X");
+        }
+
+        public void Dispose()
+        {
         }
 
         [DllImport("libc")]
