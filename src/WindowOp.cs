@@ -63,11 +63,9 @@ namespace FenleRex
                     PropertyInfo pInfo2 = cType2.GetProperty("Events",
                         BindingFlags.Instance | BindingFlags.NonPublic);
                     EventHandlerList eList2 = (EventHandlerList)pInfo2.GetValue(c2, null);
-                    FieldInfo fInfo2 = typeof(ToolStripItem).GetField("EventClick",
-                        BindingFlags.Static | BindingFlags.NonPublic) ?? fInfo;
                     // AddHandler appends, so copying twice onto the same target makes each handler
                     // run twice per click.
-                    eList2.AddHandler(fInfo2.GetValue(null), cDeh);
+                    eList2.AddHandler(fInfo.GetValue(null), cDeh);
                 }
             }
         }
@@ -92,11 +90,9 @@ namespace FenleRex
                 for (int i = 0; i < delegates.Length; i++)
                 {
                     Delegate cDeh = delegates[i];
-                    FieldInfo fInfo2 = typeof(ToolStripComboBox).GetField(eventName, BindingFlags.Static |
-                                                                                           BindingFlags.NonPublic);
                     // Every handler in the chain is removed, leaving that event with no
                     // subscribers.
-                    eList.RemoveHandler(fInfo2.GetValue(null), cDeh);
+                    eList.RemoveHandler(fInfo.GetValue(null), cDeh);
                 }
             }
         }
