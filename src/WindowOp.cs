@@ -171,8 +171,7 @@ namespace FenleRex
                     // starts almost closed before growing.
                     sc.SplitterDistance = endSize - 30;
                     sc.Panel2Collapsed = false;
-                    int totalMove = (sc.SplitterDistance - parentCtrlSize) / move_speed;
-                    int move = totalMove;
+                    int move = (sc.SplitterDistance - parentCtrlSize) / move_speed;
                     while (move > indexEnd)
                     {
                         sc.SplitterDistance -= move;
@@ -181,8 +180,7 @@ namespace FenleRex
                 }
                 else
                 {
-                    int totalMove = (endSize - parentCtrlSize) / move_speed;
-                    int move = totalMove;
+                    int move = (endSize - parentCtrlSize) / move_speed;
                     while (move > indexEnd)
                     {
                         sc.SplitterDistance += move;
